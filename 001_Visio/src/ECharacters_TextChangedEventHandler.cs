@@ -4,7 +4,6 @@ namespace Visio
     /// Hidden delegate (TypeLibType 16) for the text-change event. The Shape parameter is marshaled
     /// in only, as a COM interface.
     /// </summary>
-    [System.Runtime.InteropServices.TypeLibTypeAttribute(((short)(16)))]
     [System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public delegate void ECharacters_TextChangedEventHandler([System.Runtime.InteropServices.In()]
         [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] Shape Shape);

@@ -153,98 +153,75 @@ namespace Visio
     /// signature, including the bool return on the QueryCancel handlers, must match its interface
     /// member or the event cannot be bound.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_PageChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] IVPage Page);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_BeforePageDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] IVPage Page);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_ShapeAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_BeforeSelectionDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_ShapeChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_SelectionAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_BeforeShapeDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_TextChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_CellChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Cell Cell);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_FormulaChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Cell Cell);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_ConnectionsAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Connects Connects);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_ConnectionsDeletedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Connects Connects);
     
     /// <summary>
     /// The bool result of this handler is what the source reads to decide whether to cancel.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate bool EPage_QueryCancelPageDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] IVPage Page);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_PageDeleteCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] IVPage Page);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_ShapeParentChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_BeforeShapeTextEditEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_ShapeExitedTextEditEventHandler([In, MarshalAs(UnmanagedType.Interface)] Shape Shape);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate bool EPage_QueryCancelSelectionDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_SelectionDeleteCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate bool EPage_QueryCancelUngroupEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate void EPage_UngroupCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
     [ComVisible(false)]
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     public delegate bool EPage_QueryCancelConvertToGroupEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
     
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPage_ConvertToGroupCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 }

@@ -131,7 +131,6 @@ namespace Visio
     /// Only BeforePageDelete has a handler delegate declared here. Its signature must match
     /// EPages.BeforePageDelete exactly.
     /// </summary>
-    [TypeLibType(TypeLibTypeFlags.FNonExtensible)]
     [ComVisible(false)]
     public delegate void EPages_BeforePageDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] IVPage Page);
 }

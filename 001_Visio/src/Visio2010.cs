@@ -66,79 +66,79 @@ namespace Visio
     /// The delegate signatures mirror the interface methods one to one; a delegate and its method
     /// must keep the same parameter and return types or the event cannot be bound.
     /// </summary>
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_BeforeMasterDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Master Master);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_BeforeSelectionDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [ComVisible(false), TypeLibType((short) 0x10)]
+    [ComVisible(false)]
     public delegate void EMasters_BeforeShapeDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_BeforeShapeTextEditEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_CellChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Cell Cell);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ConnectionsAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Connects Connects);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ConnectionsDeletedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Connects Connects);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ConvertToGroupCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_FormulaChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Cell Cell);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_MasterAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Master Master);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_MasterChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Master Master);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_MasterDeleteCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Master Master);
 
     /// <summary>
     /// The four QueryCancel delegates return bool so a subscriber can veto; every other delegate
     /// here returns void and cannot change the outcome.
     /// </summary>
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate bool EMasters_QueryCancelConvertToGroupEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate bool EMasters_QueryCancelMasterDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Master Master);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate bool EMasters_QueryCancelSelectionDeleteEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate bool EMasters_QueryCancelUngroupEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_SelectionAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_SelectionDeleteCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ShapeAddedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ShapeChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ShapeExitedTextEditEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_ShapeParentChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_TextChangedEventHandler([In, MarshalAs(UnmanagedType.Interface)] Visio.Shape Shape);
 
-    [TypeLibType((short) 0x10), ComVisible(false)]
+    [ComVisible(false)]
     public delegate void EMasters_UngroupCanceledEventHandler([In, MarshalAs(UnmanagedType.Interface)] Selection Selection);
 }

@@ -11,27 +11,21 @@ namespace Visio
 	/// method, with the same parameter type and marshaling.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_ShapeAddedEventHandler([MarshalAs(UnmanagedType.Interface), In] Shape Shape);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_ShapeExitedTextEditEventHandler([MarshalAs(UnmanagedType.Interface), In] Shape Shape);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_ShapeParentChangedEventHandler([MarshalAs(UnmanagedType.Interface), In] Shape Shape);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_StyleAddedEventHandler([MarshalAs(UnmanagedType.Interface), In] Style Style);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_StyleChangedEventHandler([MarshalAs(UnmanagedType.Interface), In] Style Style);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_StyleDeleteCanceledEventHandler([MarshalAs(UnmanagedType.Interface), In] Style Style);
 
 	/// <summary>
@@ -39,7 +33,6 @@ namespace Visio
 	/// only through the bool query methods on the sink interface.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocument_UngroupCanceledEventHandler([MarshalAs(UnmanagedType.Interface), In] Selection Selection);
 	/// <summary>
 	/// The EDocuments_ prefix marks handlers for the document-collection sink, while EDocument_
@@ -47,23 +40,18 @@ namespace Visio
 	/// handler is wired to.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforeDocumentCloseEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforeDocumentSaveAsEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforeDocumentSaveEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_BeforeMasterDeleteEventHandler([MarshalAs(UnmanagedType.Interface), In] Master Master);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforePageDeleteEventHandler([MarshalAs(UnmanagedType.Interface), In] IVPage Page);
 
 	/// <summary>
@@ -71,43 +59,34 @@ namespace Visio
 	/// through BeforeShapeDeleteEventHandler.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforeSelectionDeleteEventHandler([MarshalAs(UnmanagedType.Interface), In] Selection Selection);
 
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_BeforeShapeDeleteEventHandler([MarshalAs(UnmanagedType.Interface), In] Shape Shape);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_BeforeShapeTextEditEventHandler([MarshalAs(UnmanagedType.Interface), In] Shape Shape);
 
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_BeforeStyleDeleteEventHandler([MarshalAs(UnmanagedType.Interface), In] Style Style);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_CellChangedEventHandler([MarshalAs(UnmanagedType.Interface), In] Cell Cell);
 
 	/// <summary>
 	/// The Connects argument can hold several connections raised by one change. Iterate over it
 	/// rather than assuming a single entry.
 	/// </summary>
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_ConnectionsAddedEventHandler([MarshalAs(UnmanagedType.Interface), In] Connects Connects);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_ConnectionsDeletedEventHandler([MarshalAs(UnmanagedType.Interface), In] Connects Connects);
 
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_ConvertToGroupCanceledEventHandler([MarshalAs(UnmanagedType.Interface), In] Selection Selection);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_DesignModeEnteredEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	/// <summary>
@@ -115,22 +94,17 @@ namespace Visio
 	/// has no effect on the compiled metadata.
 	/// </summary>
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_DocumentChangedEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
-	[TypeLibType((short)16)]
 	[ComVisible(false)]
 	public delegate void EDocuments_DocumentCloseCanceledEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_DocumentCreatedEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_DocumentOpenedEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 
 	[ComVisible(false)]
-	[TypeLibType((short)16)]
 	public delegate void EDocuments_DocumentSavedAsEventHandler([MarshalAs(UnmanagedType.Interface), In] Document doc);
 }

@@ -54,6 +54,34 @@ namespace PelnoNix
 		{
 		}
 		
+		/// <summary>
+		/// Adds the PelnoNix command bar with its one button; it stays hidden until a modeling
+		/// window is active.
+		/// </summary>
+		private void initializeCommandBar()
+		{
+			CommandBars commandBars = (CommandBars)applicationObject.CommandBars;
+			toolboxCommandBar = commandBars.Add("PelnoNix", MsoBarPosition.msoBarTop, false, true);
+			toolboxButton = (CommandBarButton)toolboxCommandBar.Controls.Add(MsoControlType.msoControlButton, Type.Missing, Type.Missing, Type.Missing, true);
+			toolboxButton.Caption = "PelnoNix";
+			toolboxButton.Click += new _CommandBarButtonEvents_ClickEventHandler(toolboxButton_Click);
+			disableCommandBar();
+		}
+
+		private void handleVisioEvents(bool handle)
+		{
+			if (handle)
+			{
+				applicationObject.WindowActivated += new EApplication_WindowActivatedEventHandler(windowActivated);
+				applicationObject.BeforeWindowClosed += new EApplication_BeforeWindowClosedEventHandler(beforeWindowClosed);
+			}
+			else
+			{
+				applicationObject.WindowActivated -= new EApplication_WindowActivatedEventHandler(windowActivated);
+				applicationObject.BeforeWindowClosed -= new EApplication_BeforeWindowClosedEventHandler(beforeWindowClosed);
+			}
+		}
+
 		private void toolboxButton_Click(CommandBarButton cmdBarbutton, ref bool cancel)
 		{
 			PelnoNixForm toolboxForm = new PelnoNixForm(applicationObject);

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Microsoft.Office.Interop.Visio;
 
 namespace PelnoNix
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Visio = Microsoft.Office.Interop.Visio;
 using System.Windows.Forms;
 using MODELENGLib;
 
@@ -59,7 +58,7 @@ namespace PelnoNix
 						bool isFactType = true;
 						for(int i = 0; i < elementList.Count; i++)
 						{
-							if((FactData.ElementType)elementTypes[i] == FactData.ElementType.Entity)
+							if((FactData.ElementType)elementTypes[i] == FactData.ElementType.Object)
 							{
 								// Each entity adds "..." to the reading, so the positions of
 								// object types stay in it, as in "... has ...".

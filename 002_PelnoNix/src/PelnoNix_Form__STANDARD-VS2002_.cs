@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Core = Microsoft.Office.Core;
-using Visio = Microsoft.Office.Interop.Visio;
 using System.Runtime.InteropServices;
 
 namespace PelnoNix
@@ -322,7 +321,7 @@ namespace PelnoNix
 				modelFilesCheckedListBox.Items.Add(mf,
 					CheckState.Checked);
 
-				if(!orm_model && mf.FileType==ModelFile.ModelFileType.BoostORMSourceModel)
+				if(!orm_model && mf.FileType==ModelFile.ModelFileType.VisioORMSourceModel)
 					orm_model=true;
 
 				vme_Model=e_Models.Next();
@@ -538,7 +537,7 @@ namespace PelnoNix
 			// Every item is a ModelFile because only ModelFile objects are ever added, in the Load
 			// handler.
 			ModelFile	itemBeingChanged=(ModelFile)modelFilesCheckedListBox.Items[e.Index];
-			if(itemBeingChanged.FileType==ModelFile.ModelFileType.BoostORMSourceModel &&
+			if(itemBeingChanged.FileType==ModelFile.ModelFileType.VisioORMSourceModel &&
 				e.NewValue==CheckState.Checked)
 				new_orm_model=true;
 			// ItemCheck fires before the list box applies the new state, so CheckedItems still
@@ -548,7 +547,7 @@ namespace PelnoNix
 				if(modelFilesCheckedListBox.Items[e.Index]!=modelFilesCheckedListBox.CheckedItems[i])
 				{
 					ModelFile	mf=(ModelFile)modelFilesCheckedListBox.CheckedItems[i];
-					if(mf.FileType==ModelFile.ModelFileType.BoostORMSourceModel)
+					if(mf.FileType==ModelFile.ModelFileType.VisioORMSourceModel)
 						orm_model=true;
 					if(mf.FileType==ModelFile.ModelFileType.VisioERSourceModel||
 						mf.FileType==ModelFile.ModelFileType.VisioDatabaseModelDiagram)

@@ -65,6 +65,7 @@ namespace PelnoNix
 			this.releaseNotesTextBox.Size = new System.Drawing.Size(536, 264);
 			this.releaseNotesTextBox.TabIndex = 4;
 			this.releaseNotesTextBox.Text = "Release Notes...";
+			this.releaseNotesTextBox.LinkClicked += new System.Windows.Forms.LinkClickedEventHandler(this.releaseNotesTextBox_LinkClicked);
 			// 
 			// closeButton
 			// 

@@ -4,7 +4,6 @@ using System.Collections;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml;
-using Visio = Microsoft.Office.Interop.Visio;
 using MODELENGLib;
 using Microsoft.Win32;
 
