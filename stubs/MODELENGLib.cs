@@ -492,7 +492,7 @@ namespace MODELENGLib
 	public class Entity : Element, IVMEEntity
 	{
 		internal readonly List<Attribute> attributes = new List<Attribute>();
-		public readonly List<EntityAnnotation> annotations = new List<EntityAnnotation>();
+		internal readonly List<EntityAnnotation> annotations = new List<EntityAnnotation>();
 
 		public override VMEModelElementKind Type { get { return VMEModelElementKind.VME_ENTITY; } }
 		public string name { get; set; } = "";

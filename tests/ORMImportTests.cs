@@ -1,10 +1,12 @@
 using System.Linq;
+using System.Text.RegularExpressions;
+using MODELENGLib;
 using PelnoNix;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-public class ORMImportTests
+public class ORMImportTests : Drawings
 {
 	private static object[] Pairs(FactData fact)
 	{
@@ -35,5 +37,24 @@ public class ORMImportTests
 
 		Assert.True(facts[0].IgnoredLine);
 		Assert.Equal(new object[] { "Person(Id):Object", "works for:Predicate", "Company:Object", "// who pays:Comment" }, Pairs(facts[2]));
+	}
+
+	[Fact]
+	public void FactWriterWritesEachNewFactIntoTheORMModel()
+	{
+		ORMModel orm = Open<ORMModel>("ORM Source Model", "import.vsd");
+		FactProcessor processor = new FactProcessor();
+		processor.LoadText("data/import.txt", false);
+		new FactWriter(processor.facts.GetEnumerator(), "import.vsd").WriteFacts();
+
+		IEnumIVMEORMObjectTypes objects = orm.ObjectTypes;
+		Assert.Equal(new[] { "Person:Id:False", "Company::False", "Name::True", "Country::False" },
+			All(objects.Reset, objects.Next).Select(o => o.name + ":" + o.ReferenceMode + ":" + (o.kind == VMEOTKind.VMEOTK_VALUE)));
+		IEnumIVMEORMPredicates predicates = orm.Predicates;
+		var facts = All(predicates.Reset, predicates.Next);
+		// The last line repeats the first, so it is not written again.
+		Assert.Equal(new[] { "... works for ...|", "... has ...|", "... was born in ...|... is birthplace of ..." },
+			facts.Select(p => Regex.Replace(p.get_Role(1).Reading + "|" + p.get_Role(2).Reading, " +", " ")));
+		Assert.Equal(new[] { "Person", "Country" }, new[] { facts[2].get_Role(1).RolePlayer.name, facts[2].get_Role(2).RolePlayer.name });
 	}
 }
