@@ -11,7 +11,7 @@ using MODELENGLib;
 public class Drawings : IDisposable
 {
 	protected readonly Visio.Application app = new Visio.Application();
-	protected readonly string installFolder = AppDomain.CurrentDomain.BaseDirectory;
+	protected readonly string installFolder = AppDomain.CurrentDomain.BaseDirectory + "/";
 
 	public Drawings()
 	{

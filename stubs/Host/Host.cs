@@ -17,7 +17,8 @@ namespace VisioHost
 		/// <summary>What setup writes: the install folder (ending in a separator) and the XML path key.</summary>
 		public static void Install(string folder)
 		{
-			Registry.LocalMachine.CreateSubKey(@"Software\EvtaLin Corporation\PelnoNix").SetValue("InstallationPath", folder);
+			string path = folder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+			Registry.LocalMachine.CreateSubKey(@"Software\EvtaLin Corporation\PelnoNix").SetValue("InstallationPath", path);
 			Registry.LocalMachine.CreateSubKey(@"Software\Orthogonal Software Corporation\PelnoNix").Close();
 		}
 
