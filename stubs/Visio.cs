@@ -50,7 +50,7 @@ namespace Visio
 		/// <summary>Opens a drawing made from the named template in a new window, which becomes active.</summary>
 		public Document Open(string template, string fileName)
 		{
-			Document document = new Document(template, fileName);
+			Document document = new Document(template);
 			if (template.Contains("ORM Source Model"))
 				document.model = VisioModelingEngineClass.Open(VMEModelKind.vmeMKORM, fileName);
 			else if (template.Contains("Database Model Diagram") || template.Contains("DBMODL"))
@@ -109,14 +109,12 @@ namespace Visio
 	{
 		internal Model model;
 
-		internal Document(string template, string fileName)
+		internal Document(string template)
 		{
 			Template = template;
-			FullName = fileName;
 		}
 
 		public string Template { get; }
-		public string FullName { get; }
 
 		/// <summary>Refused, as Visio refuses it while access to the VBA project is not trusted.</summary>
 		public object VBProject { get { throw NotTrusted(); } }

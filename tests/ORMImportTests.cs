@@ -1,5 +1,7 @@
+using System.Collections;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using MODELENGLib;
 using PelnoNix;
 using Xunit;
@@ -56,5 +58,27 @@ public class ORMImportTests : Drawings
 		Assert.Equal(new[] { "... works for ...|", "... has ...|", "... was born in ...|... is birthplace of ..." },
 			facts.Select(p => Regex.Replace(p.get_Role(1).Reading + "|" + p.get_Role(2).Reading, " +", " ")));
 		Assert.Equal(new[] { "Person", "Country" }, new[] { facts[2].get_Role(1).RolePlayer.name, facts[2].get_Role(2).RolePlayer.name });
+	}
+
+	[Fact]
+	public void ImportFormRefusesAMissingFileThenImportsIntoTheChosenORMModel()
+	{
+		ERModel db = Open<ERModel>("Database Model Diagram", "db.vsd");
+		ORMModel orm = Open<ORMModel>("ORM Source Model", "form.vsd");
+		ORMImportForm form = new ORMImportForm(new ArrayList { new ModelFile(db), new ModelFile(orm) });
+		form.Show();
+		ComboBox models = (ComboBox)form.Controls.Find("modelComboBox", true).Single();
+		TextBox file = (TextBox)form.Controls.Find("fileTextBox", true).Single();
+		Button import = (Button)form.Controls.Find("importButton", true).Single();
+		Assert.Equal(new[] { "form.vsd" }, models.Items.Cast<object>().Select(i => i.ToString()));
+
+		file.Text = "data/missing.txt";
+		Assert.Equal(new[] { "Invalid File Path" }, Dismissing(import.PerformClick));
+		Assert.True(form.Visible);
+		file.Text = "data/import.txt";
+		import.PerformClick();
+		Assert.Equal(DialogResult.OK, form.DialogResult);
+		IEnumIVMEORMPredicates predicates = orm.Predicates;
+		Assert.Equal(3, All(predicates.Reset, predicates.Next).Count);
 	}
 }
