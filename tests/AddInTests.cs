@@ -8,11 +8,6 @@ using Xunit;
 
 public class AddInTests : Drawings
 {
-	private static T Find<T>(Form form, string name) where T : Control
-	{
-		return (T)form.Controls.Find(name, true).Single();
-	}
-
 	[Fact]
 	public void CommandBarShowsWhileAModelingDrawingIsActiveAndItsButtonOpensTheToolbox()
 	{

@@ -45,6 +45,11 @@ public class Drawings : IDisposable
 		return captions;
 	}
 
+	protected static T Find<T>(Form form, string name) where T : Control
+	{
+		return (T)form.Controls.Find(name, true).Single();
+	}
+
 	/// <summary>What an engine enumerator gives from its start.</summary>
 	protected static List<T> All<T>(Action reset, Func<T> next) where T : class
 	{

@@ -7,11 +7,6 @@ using Xunit;
 
 public class ElementBrowserTests : Drawings
 {
-	private static T Find<T>(Form form, string name) where T : Control
-	{
-		return (T)form.Controls.Find(name, true).Single();
-	}
-
 	private static string[] Texts(TreeNodeCollection nodes)
 	{
 		return nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();

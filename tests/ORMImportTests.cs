@@ -67,9 +67,9 @@ public class ORMImportTests : Drawings
 		ORMModel orm = Open<ORMModel>("ORM Source Model", "form.vsd");
 		ORMImportForm form = new ORMImportForm(new ArrayList { new ModelFile(db), new ModelFile(orm) });
 		form.Show();
-		ComboBox models = (ComboBox)form.Controls.Find("modelComboBox", true).Single();
-		TextBox file = (TextBox)form.Controls.Find("fileTextBox", true).Single();
-		Button import = (Button)form.Controls.Find("importButton", true).Single();
+		ComboBox models = Find<ComboBox>(form, "modelComboBox");
+		TextBox file = Find<TextBox>(form, "fileTextBox");
+		Button import = Find<Button>(form, "importButton");
 		Assert.Equal(new[] { "form.vsd" }, models.Items.Cast<object>().Select(i => i.ToString()));
 
 		file.Text = "data/missing.txt";
