@@ -532,7 +532,7 @@ namespace MODELENGLib
 			return annotation;
 		}
 
-		internal override IEnumerable<Element> WithParts() { return new Element[] { this }.Concat(attributes); }
+		internal override IEnumerable<Element> WithParts() { return new Element[] { this }.Concat(attributes).Concat(naming).ToList(); }
 	}
 
 	public class Attribute : Element, IVMEAttribute

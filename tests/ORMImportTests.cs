@@ -1,6 +1,5 @@
 using System.Collections;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using MODELENGLib;
 using PelnoNix;
@@ -56,7 +55,7 @@ public class ORMImportTests : Drawings
 		var facts = All(predicates.Reset, predicates.Next);
 		// The last line repeats the first, so it is not written again.
 		Assert.Equal(new[] { "... works for ...|", "... has ...|", "... was born in ...|... is birthplace of ..." },
-			facts.Select(p => Regex.Replace(p.get_Role(1).Reading + "|" + p.get_Role(2).Reading, " +", " ")));
+			facts.Select(p => p.get_Role(1).Reading + "|" + p.get_Role(2).Reading));
 		Assert.Equal(new[] { "Person", "Country" }, new[] { facts[2].get_Role(1).RolePlayer.name, facts[2].get_Role(2).RolePlayer.name });
 	}
 

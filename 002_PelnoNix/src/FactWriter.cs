@@ -79,10 +79,10 @@ namespace PelnoNix
 							if(predicateString.IndexOf("/") > 0)
 							{
 								// The cut index comes from the untrimmed string, which starts with
-								// a space, so the "- 1" makes up for the trim and also drops the
+								// a space, so the "- 2" makes up for the trim and also drops the
 								// space before "/". For " ... has / is of ...", "/" sits at index
 								// 9 and the result is "... has".
-								createdPred = predicateString.Trim().Substring(0, predicateString.IndexOf("/") - 1);
+								createdPred = predicateString.Trim().Substring(0, predicateString.IndexOf("/") - 2);
 							}
 							else
 							{
@@ -100,7 +100,7 @@ namespace PelnoNix
 									newRole.RolePlayer = (IVMEORMObjectType)roleList[i];
 									// Only a binary reading that starts and ends with "..." gets a
 									// reading on each role; text before "/" goes to the first role
-									// and text from "/" on goes to the second. Any other reading
+									// and text after "/" goes to the second. Any other reading
 									// is set on the first role only.
 									if(roleList.Count == 2 && predicateString.Trim().IndexOf("...") == 0 && predicateString.Trim().LastIndexOf("...") == (predicateString.Trim().Length-3))
 									{
@@ -108,14 +108,14 @@ namespace PelnoNix
 										if(i == 0)
 										{
 											if(predicateString.IndexOf("/") > 0)
-												newRole.Reading = predicateString.Trim().Substring(0, predicateString.IndexOf("/") - 1) + " ...";
+												newRole.Reading = predicateString.Trim().Substring(0, predicateString.IndexOf("/") - 2) + " ...";
 											else
 												newRole.Reading = predicateString.Trim();
 										}
 										else if(i == 1)
 										{
 											if(predicateString.IndexOf("/") > 0)
-												newRole.Reading = "... " + predicateString.Trim().Substring(predicateString.IndexOf("/"));
+												newRole.Reading = "... " + predicateString.Trim().Substring(predicateString.IndexOf("/") + 1);
 										}
 									}
 									else

@@ -45,6 +45,9 @@ namespace VisioHost
 			if (application.Windows.Count > 0)
 				application.Windows[1].Activate();
 
+			// As .NET's exception dialog does on Windows: an exception that leaves a form's event
+			// handler (a link the Windows shell would open, say) is shown and the form goes on.
+			System.Windows.Forms.Application.ThreadException += (sender, e) => System.Windows.Forms.MessageBox.Show(e.Exception.Message);
 			Microsoft.Office.Core.CommandBar bar = ((Microsoft.Office.Core.CommandBars)application.CommandBars)["PelnoNix"];
 			if (bar.Visible)
 				bar.Controls[1].Execute();
