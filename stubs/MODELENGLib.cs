@@ -325,7 +325,7 @@ namespace MODELENGLib
 		{
 			Element element = elements.Find(e => e.ElementID == ElementID);
 			if (element != null)
-				foreach (Element part in element.WithParts())
+				foreach (Element part in element.WithParts().ToList())
 					elements.Remove(part);
 		}
 
@@ -532,7 +532,7 @@ namespace MODELENGLib
 			return annotation;
 		}
 
-		internal override IEnumerable<Element> WithParts() { return new Element[] { this }.Concat(attributes).Concat(naming).ToList(); }
+		internal override IEnumerable<Element> WithParts() { return new Element[] { this }.Concat(attributes).Concat(naming); }
 	}
 
 	public class Attribute : Element, IVMEAttribute
