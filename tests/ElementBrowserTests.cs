@@ -53,4 +53,21 @@ public class ElementBrowserTests : Drawings
 		IEnumIVMEModelElements left = orm.Elements;
 		Assert.Equal(new[] { person.ElementID }, All(left.Reset, left.Next).Select(e => e.ElementID));
 	}
+
+	[Fact]
+	public void FactTypeWithNoForwardReadingIsListedBlank()
+	{
+		ORMModel orm = Open<ORMModel>("ORM Source Model", "orm.vsd");
+		IVMEORMPredicate owns = orm.CreatePredicate();
+		owns.Arity = 2;
+		owns.get_Role(1).RolePlayer = orm.CreateObjectType();
+		owns.get_Role(2).RolePlayer = orm.CreateObjectType();
+		owns.get_Role(2).Reading = "... is owned by ...";
+
+		ElementBrowserForm form = new ElementBrowserForm(new ArrayList { new ModelFile(orm) });
+		form.Show();
+		TreeNode model = Find<TreeView>(form, "elementBrowserTreeView").Nodes[0];
+		Assert.Equal(new[] { "" }, Texts(model.Nodes[0].Nodes));
+		form.Close();
+	}
 }

@@ -160,9 +160,10 @@ namespace PelnoNix
                         }
                         MODELENGLib.IVMEORMPredicate ormPredicate = (MODELENGLib.IVMEORMPredicate)modelElement;
                         // Only slot 0, the reading taken from role 1, is used for the node text
-                        // and the "Fact Reading" property.
+                        // and the "Fact Reading" property. When it got no reading, both are blank.
                         string[] readings = new string[9];
                         readings = getPredicateReadings(ormPredicate);
+                        if (readings[0] == null) readings[0] = "";
                         elementPropertyList = new ArrayList();
                         elementPropertyList.Add(new ModelElementProperty("Element ID", ormPredicate.ElementID.ToString()));
                         // Hyphens are removed from the reading for display. The same text is used
