@@ -201,13 +201,14 @@ namespace PelnoNix
                         break;
                 }
 
+                // A fetch that fails ends the walk, so the last element is not listed again.
                 try 
                 {
                     modelElement = iEnumModelElements.Next();
                 }
                 catch 
                 { 
-
+                    modelElement = null;
                 }
             }
         }

@@ -210,9 +210,13 @@ namespace PelnoNix
 						break;
 
 				}
+				// A later fetch that throws shows the same message and ends the walk, so the
+				// last element is not written again.
 				try {
 				modelElement = modelElements.Next();
 				} catch {
+				MessageBox.Show ("If you get this error message, please contact Fabrikam Labs support at support@fabrikamlabs.example. It would be helpful if you could also provide a copy of the model(s) currently open as well as the resulting XML file of this export. Thanks in advance and we apologize for any inconvenience.");
+				modelElement = null;
 				}
 			}
 			return xmlDoc;
