@@ -408,6 +408,7 @@ namespace PelnoNix
 			// needs write access to it.
 			Microsoft.Win32.RegistryKey	orthoKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Orthogonal Software Corporation\\PelnoNix",true);
 			orthoKey.SetValue("XMLPath",filePath);
+			orthoKey.Close();
 		}
 
 		/// <summary>
@@ -448,7 +449,8 @@ namespace PelnoNix
 				// A missing key or value makes OpenSubKey or GetValue return null, so ToString
 				// throws and the catch falls back to the default path.
 				Microsoft.Win32.RegistryKey orthoKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("Software\\Orthogonal Software Corporation\\PelnoNix");
-				xmlPath = orthoKey.GetValue("XMLPath").ToString();
+				using (orthoKey)
+					xmlPath = orthoKey.GetValue("XMLPath").ToString();
 			}
 			catch
 			{

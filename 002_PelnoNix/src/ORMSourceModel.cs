@@ -272,7 +272,7 @@ namespace PelnoNix
 						kind = "External Object";
 						break;
 					case MODELENGLib.VMEOTKind.vmeOT_Unknown:
-						kind = "Upper Bound";
+						kind = "Unknown";
 						break;
 					default:
 						kind = "Other";

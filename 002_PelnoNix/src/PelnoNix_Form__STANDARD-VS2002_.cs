@@ -292,6 +292,7 @@ namespace PelnoNix
 			// The registry key and its InstallationPath value must exist. Otherwise this line
 			// throws and the form does not finish loading.
 			installationPath=ort_key.GetValue("InstallationPath").ToString();
+			ort_key.Close();
 
 			ToolTip	checkedList_ToolTip = new ToolTip();
 			checkedList_ToolTip.AutoPopDelay = 5000;

@@ -95,6 +95,7 @@ namespace PelnoNix
             // The file name is appended directly, so the stored installation path must already end
             // with a separator.
             string subtypeExtractFileName = myKey.GetValue("InstallationPath").ToString() + @"SubtypeExtract.xml";
+            myKey.Close();
             bool successfulVbaExtract = false;
             //Setup our XML Doc    
             initializeXMLDocument(oldSchema);
@@ -143,10 +144,12 @@ namespace PelnoNix
                             }
                             XmlElement ormElement = (XmlElement)xmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "ORMSourceModel", nmspace);
                             ormElement.SetAttribute("FileName", null, model.Filename);
-                            // GetLastWriteTime is tried per model; an IOException leaves a
-                            // placeholder text instead of aborting the whole export.
+                            // GetLastWriteTime is tried per model; a drawing not yet on disk
+                            // (GetLastWriteTime would give a year-1601 date) or an IOException
+                            // leaves a placeholder text instead of aborting the whole export.
                             try
                             {
+                                if (!File.Exists(model.Filename)) throw new FileNotFoundException();
                                 ormElement.SetAttribute("FileSavedOn", null, File.GetLastWriteTime(model.Filename).ToString());
                             }
                             catch (IOException)
@@ -173,6 +176,7 @@ namespace PelnoNix
                             lmElement.SetAttribute("FileName", null, model.Filename);
                             try
                             {
+                                if (!File.Exists(model.Filename)) throw new FileNotFoundException();
                                 lmElement.SetAttribute("FileSavedOn", null, File.GetLastWriteTime(model.Filename).ToString());
                             }
                             catch (IOException)
@@ -194,6 +198,7 @@ namespace PelnoNix
                             erElement.SetAttribute("FileName", null, model.Filename);
                             try
                             {
+                                if (!File.Exists(model.Filename)) throw new FileNotFoundException();
                                 erElement.SetAttribute("FileSavedOn", null, File.GetLastWriteTime(model.Filename).ToString());
                             }
                             catch (IOException)
