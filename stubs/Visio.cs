@@ -1,4 +1,4 @@
-// Stand-in for the parts of Visio that only the host has: the types 001_Visio names but does not
+// Stand-in for the parts of Visio that only the host has: the types that Visio/ names but does not
 // hold, and the Application, Document and Window that the add-in uses. A document opened from a
 // modeling template opens its model in the modeling engine stand-in. VBA cannot run here.
 using System.Collections.Generic;
