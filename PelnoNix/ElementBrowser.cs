@@ -36,7 +36,7 @@ namespace PelnoNix
         /// </summary>
         public void refreshModelList()
         {
-            bool mFlag;
+            bool modelSelected;
             // The tree is rebuilt from scratch on each refresh, so nodes from earlier calls never
             // remain.
             treeView.Nodes.Clear();
@@ -49,16 +49,16 @@ namespace PelnoNix
 
             while (vmeModel != null)
             {
-                // mFlag is reset for each model so one match does not carry over to the next
-                // model.
-                mFlag = false;
+                // modelSelected is reset for each model so one match does not carry over to the
+                // next model.
+                modelSelected = false;
                 foreach (ModelFile mf in modelFileList)
                 {
                     // The file path must equal the model file name exactly (an ordinal,
                     // case-sensitive string compare) for the model to be shown.
-                    if (mf.FilePath == vmeModel.Filename) mFlag = true;
+                    if (mf.FilePath == vmeModel.Filename) modelSelected = true;
                 }
-                if (mFlag)
+                if (modelSelected)
                 {
                     // Only ORM, logical ER and physical ER models are listed. Any other kind is
                     // skipped even when its file is in the list.

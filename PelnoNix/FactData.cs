@@ -128,19 +128,19 @@ namespace PelnoNix
 			// failed the checks.
 			if (splitstring.Length > 1 && ignoreLine == false)
 			{
-				for (int separator = 0; separator < splitstring.Length; separator++)
+				for (int piece = 0; piece < splitstring.Length; piece++)
 				{
 					// A piece counts as an Object only when it appears wrapped in brackets in the
 					// text. Other non-blank pieces become Predicates, in source order.
-					if (rawString.IndexOf("[" + splitstring[separator] + "]") >= 0 &&
-						splitstring[separator].Trim() != "")
+					if (rawString.IndexOf("[" + splitstring[piece] + "]") >= 0 &&
+						splitstring[piece].Trim() != "")
 					{
-							elements.Add(splitstring[separator].Trim());
+							elements.Add(splitstring[piece].Trim());
 							elementTypes.Add(ElementType.Object);
 					}
-					else if (splitstring[separator].Trim().Length > 0)
+					else if (splitstring[piece].Trim().Length > 0)
             		{
-						elements.Add(splitstring[separator].Trim());
+						elements.Add(splitstring[piece].Trim());
 						elementTypes.Add(ElementType.Predicate);
 					}
 				}

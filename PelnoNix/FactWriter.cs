@@ -141,32 +141,32 @@ namespace PelnoNix
 			// if the object already exists, get it; else create it
 			bool foundObject = false;
 			string refMode = "";
-			string roleName = "";
+			string objectTypeName = "";
 			VMEOTKind newKind = VMEOTKind.VMEOTK_ENTITY;
 			// "Name()" marks a value type, "Name(Ref)" an entity with a reference mode, and a bare
 			// name an entity.
 			if(objectName.Trim().EndsWith("()"))
 			{
 				newKind = VMEOTKind.VMEOTK_VALUE;
-				roleName = objectName.Trim().Substring(0, objectName.Trim().IndexOf("()"));
+				objectTypeName = objectName.Trim().Substring(0, objectName.Trim().IndexOf("()"));
 			}
 			else if(objectName.Trim().EndsWith(")") && objectName.Trim().IndexOf("(") > -1)
 			{
 				// Takes the text between the first "(" and the closing ")". For "Person(Id)", "("
 				// sits at index 6 and length is 10, so Substring(7, 2) gives "Id".
 				refMode = objectName.Trim().Substring(objectName.Trim().IndexOf("(") + 1, objectName.Trim().Length - objectName.Trim().IndexOf("(") - 2);
-				roleName = objectName.Trim().Substring(0, objectName.Trim().IndexOf("("));
+				objectTypeName = objectName.Trim().Substring(0, objectName.Trim().IndexOf("("));
 			}
 			else
 			{
-				roleName = objectName.Trim();
+				objectTypeName = objectName.Trim();
 			}
 			IEnumIVMEORMObjectTypes theObjects = ormModel.ObjectTypes;
 			theObjects.Reset();
 			IVMEORMObjectType newObj = theObjects.Next();
 			while(newObj != null && !foundObject)
 			{
-				if(newObj.name.Trim() == roleName)
+				if(newObj.name.Trim() == objectTypeName)
 				{
 					// A name with no reference mode matches an object type of that name whatever
 					// its reference mode, so "Person" reuses "Person(Id)".
@@ -179,7 +179,7 @@ namespace PelnoNix
 			if(!foundObject)
 			{
 				newObj = ormModel.CreateObjectType();
-				newObj.name = roleName;
+				newObj.name = objectTypeName;
 				newObj.kind = newKind; 
 				// Value types never get a reference mode.
 				if(newKind != VMEOTKind.VMEOTK_VALUE && refMode.Trim() != "")

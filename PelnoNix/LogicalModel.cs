@@ -187,10 +187,10 @@ namespace PelnoNix
 			
 			// Names are stored trimmed and left out when blank, e.g. "  Address " is written as
 			// "Address", and "   " writes no attribute at all.
-			string prprtyStrng = "";
+			string propertyString = "";
 			// if the compositeType name is not empty save it
-			if ((prprtyStrng = logicalCompositeType.name.Trim()) != "") 
-				compositeTypeElement.SetAttribute("CompositeTypeName", prprtyStrng);
+			if ((propertyString = logicalCompositeType.name.Trim()) != "") 
+				compositeTypeElement.SetAttribute("CompositeTypeName", propertyString);
 		
 			// if the compositeType has subtypes write to the xmlfile else write false
 			if (logicalCompositeType.HasSubtypes == true)
@@ -604,9 +604,9 @@ namespace PelnoNix
 			// The first side writes the minimum and maximum as returned and derives
 			// FirstIsMandatory from the minimum alone; the returned flag is not used. E.g. min 0,
 			// max 5 gives FirstIsMandatory "false", and min 1, max 1 gives "true".
-			bool fismanCard, sismanCard;
+			bool firstHasMax, secondHasMax;
 			// For the first entity cardinality
-			binRelationship.get_FirstCardinality(out fminCard, out fmaxCard, out fismanCard);
+			binRelationship.get_FirstCardinality(out fminCard, out fmaxCard, out firstHasMax);
 			relationshipElement.SetAttribute("FirstMinimumCardinality", fminCard.ToString());
 			relationshipElement.SetAttribute("FirstMaximumCardinality", fmaxCard.ToString());
 			if( fminCard == 0)
@@ -615,11 +615,11 @@ namespace PelnoNix
 				relationshipElement.SetAttribute("FirstIsMandatory", "true");
 			
 			// For the second entity cardinality
-			binRelationship.get_SecondCardinality(out sminCard, out smaxCard, out sismanCard );
+			binRelationship.get_SecondCardinality(out sminCard, out smaxCard, out secondHasMax );
 			// The second side does not write the returned minimum and maximum. The flag alone
 			// picks one of two fixed forms: true writes 0, 1 and not mandatory, while false writes
 			// 1, 1 and mandatory.
-			if (sismanCard)
+			if (secondHasMax)
 			{
 				relationshipElement.SetAttribute("SecondMinimumCardinality", "0");
 				relationshipElement.SetAttribute("SecondMaximumCardinality", "1");

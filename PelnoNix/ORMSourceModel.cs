@@ -501,17 +501,17 @@ namespace PelnoNix
 					// put in front. With player Person, "... smokes" becomes " Person  smokes",
 					// which is trimmed and collapsed to "Person smokes".
 					pred = ormPredicate.get_Role(1).Reading;
-					int pos = pred.IndexOf("...");
-					int pos2 = pred.IndexOf("%1");
-					if (pos >= 0) 
+					int dotsPos = pred.IndexOf("...");
+					int percentPos = pred.IndexOf("%1");
+					if (dotsPos >= 0) 
 					{
-						pred = pred.Remove(pos, 3);
-						pred = pred.Insert(pos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+						pred = pred.Remove(dotsPos, 3);
+						pred = pred.Insert(dotsPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
 					} 
-					else if (pos2 >= 0) 
+					else if (percentPos >= 0) 
 					{
-						pred = pred.Remove(pos2, 2);
-						pred = pred.Insert(pos2, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+						pred = pred.Remove(percentPos, 2);
+						pred = pred.Insert(percentPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
 					}
 					else 
 					{
@@ -530,40 +530,40 @@ namespace PelnoNix
 					// the text is wrapped as "Person <reading> Company".
 					if (ormPredicate.get_Role(1).Reading.Trim() != "")
 					{
-						int pos1 = -1;
-						int pos2 = -1;
-						int pos3 = -1;
-						int pos4 = -1;
-						pos1 = ormPredicate.get_Role(1).Reading.IndexOf("...");
-						if (pos1 >= 0)
+						int leftDotsPos = -1;
+						int rightDotsPos = -1;
+						int leftPercentPos = -1;
+						int rightPercentPos = -1;
+						leftDotsPos = ormPredicate.get_Role(1).Reading.IndexOf("...");
+						if (leftDotsPos >= 0)
 						{
-							pos2 = ormPredicate.get_Role(1).Reading.IndexOf("...", pos1+3);
+							rightDotsPos = ormPredicate.get_Role(1).Reading.IndexOf("...", leftDotsPos+3);
 						}
 
-						pos3 = ormPredicate.get_Role(1).Reading.IndexOf("%1");
-						if (pos3 >= 0)
+						leftPercentPos = ormPredicate.get_Role(1).Reading.IndexOf("%1");
+						if (leftPercentPos >= 0)
 						{
-							pos4 = ormPredicate.get_Role(1).Reading.IndexOf("%2");
+							rightPercentPos = ormPredicate.get_Role(1).Reading.IndexOf("%2");
 						}
 
 						pred = ormPredicate.get_Role(1).Reading;
-						if (pos1 >= 0 & pos2 >= 0)
+						if (leftDotsPos >= 0 & rightDotsPos >= 0)
 						{
-							pred = pred.Remove(pos1, 3);
-							pred = pred.Insert(pos1, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+							pred = pred.Remove(leftDotsPos, 3);
+							pred = pred.Insert(leftDotsPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
 							// Positions are searched again because the first insertion shifted the
 							// rest of the text.
-							pos2 = pred.IndexOf("...");
-							pred = pred.Remove(pos2, 3);
-							pred = pred.Insert(pos2, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
+							rightDotsPos = pred.IndexOf("...");
+							pred = pred.Remove(rightDotsPos, 3);
+							pred = pred.Insert(rightDotsPos, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
 						} 
-						else if (pos3 >= 0 & pos4 >= 0)
+						else if (leftPercentPos >= 0 & rightPercentPos >= 0)
 						{
-							pred = pred.Remove(pos3, 2);
-							pred = pred.Insert(pos3, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
-							pos4 = pred.IndexOf("%2");
-							pred = pred.Remove(pos4, 2);
-							pred = pred.Insert(pos4, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
+							pred = pred.Remove(leftPercentPos, 2);
+							pred = pred.Insert(leftPercentPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+							rightPercentPos = pred.IndexOf("%2");
+							pred = pred.Remove(rightPercentPos, 2);
+							pred = pred.Insert(rightPercentPos, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
 						}
 						else
 						{
@@ -576,37 +576,37 @@ namespace PelnoNix
 					// the second gets role 1's, so "%2" is searched before "%1".
 					if (ormPredicate.get_Role(2).Reading.Trim() != "")
 					{
-						int pos1 = -1;
-						int pos2 = -1;
-						int pos3 = -1;
-						int pos4 = -1;
-						pos1 = ormPredicate.get_Role(2).Reading.IndexOf("...");
-						if (pos1 >= 0)
+						int leftDotsPos = -1;
+						int rightDotsPos = -1;
+						int leftPercentPos = -1;
+						int rightPercentPos = -1;
+						leftDotsPos = ormPredicate.get_Role(2).Reading.IndexOf("...");
+						if (leftDotsPos >= 0)
 						{
-							pos2 = ormPredicate.get_Role(2).Reading.IndexOf("...", pos1+3);
+							rightDotsPos = ormPredicate.get_Role(2).Reading.IndexOf("...", leftDotsPos+3);
 						}
 
-						pos3 = ormPredicate.get_Role(2).Reading.IndexOf("%2");
-						if (pos3 >= 0)
+						leftPercentPos = ormPredicate.get_Role(2).Reading.IndexOf("%2");
+						if (leftPercentPos >= 0)
 						{
-							pos4 = ormPredicate.get_Role(2).Reading.IndexOf("%1");
+							rightPercentPos = ormPredicate.get_Role(2).Reading.IndexOf("%1");
 						}
 						pred = ormPredicate.get_Role(2).Reading;
-						if (pos1 >= 0 & pos2 >= 0)
+						if (leftDotsPos >= 0 & rightDotsPos >= 0)
 						{
-							pred = pred.Remove(pos1, 3);
-							pred = pred.Insert(pos1, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
-							pos2 = pred.IndexOf("...");
-							pred = pred.Remove(pos2, 3);
-							pred = pred.Insert(pos2, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+							pred = pred.Remove(leftDotsPos, 3);
+							pred = pred.Insert(leftDotsPos, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
+							rightDotsPos = pred.IndexOf("...");
+							pred = pred.Remove(rightDotsPos, 3);
+							pred = pred.Insert(rightDotsPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
 						}
-						else if (pos3 >= 0 & pos4 >= 0)
+						else if (leftPercentPos >= 0 & rightPercentPos >= 0)
 						{
-							pred = pred.Remove(pos3, 2);
-							pred = pred.Insert(pos3, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
-							pos4 = pred.IndexOf("%1");
-							pred = pred.Remove(pos4, 2);
-							pred = pred.Insert(pos4, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
+							pred = pred.Remove(leftPercentPos, 2);
+							pred = pred.Insert(leftPercentPos, " " + ormPredicate.get_Role(2).RolePlayer.name + " ");
+							rightPercentPos = pred.IndexOf("%1");
+							pred = pred.Remove(rightPercentPos, 2);
+							pred = pred.Insert(rightPercentPos, " " + ormPredicate.get_Role(1).RolePlayer.name + " ");
 						}
 						else
 						{

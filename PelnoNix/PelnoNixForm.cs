@@ -30,7 +30,7 @@ namespace PelnoNix
 		private		System.Windows.Forms.MenuItem exportXMLMenuItem;
 		private		System.Windows.Forms.MenuItem ormImportMenuItem;
 		private		System.Windows.Forms.MenuItem elementBrowserMenuItem;
-		private		System.Windows.Forms.MenuItem menuItem2;
+		private		System.Windows.Forms.MenuItem separatorMenuItem;
 		private		System.Windows.Forms.MenuItem technicalSupportMenuItem;
 		private		System.Windows.Forms.MenuItem evtaLinMenuItem;
 		private		System.Windows.Forms.CheckedListBox modelFilesCheckedListBox;
@@ -92,7 +92,7 @@ namespace PelnoNix
 			this.technicalSupportMenuItem = new System.Windows.Forms.MenuItem();
 			this.evtaLinMenuItem = new System.Windows.Forms.MenuItem();
 			this.objectRoleModelingMenuItem = new System.Windows.Forms.MenuItem();
-			this.menuItem2 = new System.Windows.Forms.MenuItem();
+			this.separatorMenuItem = new System.Windows.Forms.MenuItem();
 			this.aboutMenuItem = new System.Windows.Forms.MenuItem();
 			this.orthogonalToolsToolBar = new System.Windows.Forms.ToolBar();
 			this.exportXMLToolBarButton = new System.Windows.Forms.ToolBarButton();
@@ -159,7 +159,7 @@ namespace PelnoNix
 																						 this.technicalSupportMenuItem,
 																						 this.evtaLinMenuItem,
 																						 this.objectRoleModelingMenuItem,
-																						 this.menuItem2,
+																						 this.separatorMenuItem,
 																						 this.aboutMenuItem});
 			this.helpMenuItem.Text = "Help";
 			// 
@@ -187,10 +187,10 @@ namespace PelnoNix
 			this.objectRoleModelingMenuItem.Text = "ORM Community (WWW)";
 			this.objectRoleModelingMenuItem.Click += new System.EventHandler(this.objectRoleModelingMenuItem_Click);
 			// 
-			// menuItem2
+			// separatorMenuItem
 			// 
-			this.menuItem2.Index = 4;
-			this.menuItem2.Text = "-";
+			this.separatorMenuItem.Index = 4;
+			this.separatorMenuItem.Text = "-";
 			// 
 			// aboutMenuItem
 			// 

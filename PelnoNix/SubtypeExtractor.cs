@@ -101,7 +101,7 @@ namespace PelnoNix
 				return macroSucceeded;
 			}
 
-			bool macrosAlreadyEnabled = false;
+			bool referenceAlreadyAdded = false;
 			VBIDE.Reference vbReference = null;
 			try
 			{
@@ -111,7 +111,7 @@ namespace PelnoNix
 			}
 			catch(COMException)
 			{
-				macrosAlreadyEnabled = true;
+				referenceAlreadyAdded = true;
 			}
 
 			// The module must be added before ExecuteLine so that "getSubtypes" resolves.
@@ -130,7 +130,7 @@ namespace PelnoNix
 				vbProj.VBComponents.Remove(vbComponent);
 				// The same cleanup runs on the success path, so the drawing is left without the
 				// module or the added reference either way.
-				if(!macrosAlreadyEnabled) vbProj.References.Remove(vbReference);
+				if(!referenceAlreadyAdded) vbProj.References.Remove(vbReference);
 				vbComponent = null;
 				vDoc = null;
 				vbProj = null;
@@ -140,7 +140,7 @@ namespace PelnoNix
 
 			// Undo changes to drawing
 			vbProj.VBComponents.Remove(vbComponent);
-			if(!macrosAlreadyEnabled) vbProj.References.Remove(vbReference);
+			if(!referenceAlreadyAdded) vbProj.References.Remove(vbReference);
 			vbComponent = null;
 
 			macroSucceeded = true;

@@ -232,9 +232,9 @@ namespace PelnoNix
             {
                 if (successfulVbaExtract)
                 {
-                    SubtypeMerger se = new SubtypeMerger();
-                    xmlDoc = se.MergeXMLFiles(subtypeExtractFileName, xmlDoc, oldSchema, nmspace, nmspaceabbv);
-                    se = null;
+                    SubtypeMerger sm = new SubtypeMerger();
+                    xmlDoc = sm.MergeXMLFiles(subtypeExtractFileName, xmlDoc, oldSchema, nmspace, nmspaceabbv);
+                    sm = null;
                     // The extract file lives in the installation folder and is reused by name on
                     // every export, so it is removed once merged.
                     System.IO.File.Delete(subtypeExtractFileName);
