@@ -27,8 +27,7 @@ namespace PelnoNix
             treeView = inTreeView;
             modelFileList = fileList;
             // The engine reference is taken from a new VME wrapper and kept for later refreshes.
-            VME vmeIns = new VME();
-            vme = vmeIns.vme;
+            vme = new VME().vme;
         }
 
         /// <summary>
@@ -161,13 +160,12 @@ namespace PelnoNix
                         MODELENGLib.IVMEORMPredicate ormPredicate = (MODELENGLib.IVMEORMPredicate)modelElement;
                         // Only slot 0, the reading taken from role 1, is used for the node text
                         // and the "Fact Reading" property. When it got no reading, both are blank.
-                        string[] readings = new string[9];
-                        readings = getPredicateReadings(ormPredicate);
+                        string[] readings = getPredicateReadings(ormPredicate);
                         if (readings[0] == null) readings[0] = "";
                         elementPropertyList = new ArrayList();
                         elementPropertyList.Add(new ModelElementProperty("Element ID", ormPredicate.ElementID.ToString()));
                         // Hyphens are removed from the reading for display. The same text is used
-                        // again for the tree node at 170 so both match.
+                        // again for the tree node below so both match.
                         elementPropertyList.Add(new ModelElementProperty("Fact Reading", readings[0].Replace("-","")));
                         elementPropertyList.Add(new ModelElementProperty("Arity", ormPredicate.Arity.ToString()));
                         // An unnested fact type shows an empty "Nested As" value rather than

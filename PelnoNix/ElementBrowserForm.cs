@@ -158,9 +158,7 @@ namespace PelnoNix
 		/// </summary>
 		private void deleteElementCache()
 		{
-			VME vme = new VME();
-			MODELENGLib.VisioModelingEngine vme2 = vme.vme;
-			MODELENGLib.IEnumIVMEModels models = vme2.Models;
+			MODELENGLib.IEnumIVMEModels models = new VME().vme.Models;
 			MODELENGLib.IVMEModel vmeModel;
 			foreach(ModelElement modelElement in this.deletedElementsList)
 			{

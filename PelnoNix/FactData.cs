@@ -159,8 +159,8 @@ namespace PelnoNix
 			
 			for (int wordcount =0; wordcount < splitCapitalized.Length; wordcount++)
 			{
-				if(splitCapitalized[wordcount].ToString().Trim() != "")
-              		shortString = (splitCapitalized[wordcount]).ToString().Trim().Substring(0,1); 
+				if(splitCapitalized[wordcount].Trim() != "")
+              		shortString = splitCapitalized[wordcount].Trim().Substring(0,1); 
               	else 
               		shortString = "";
               

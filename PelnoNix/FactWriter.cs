@@ -14,8 +14,7 @@ namespace PelnoNix
 
 		public FactWriter(System.Collections.IEnumerator facts, string filePath)
 		{
-			VME theVME = new VME();
-			vme = theVME.vme;
+			vme = new VME().vme;
 			factEnum = facts;
 			modelPath = filePath;
 		}

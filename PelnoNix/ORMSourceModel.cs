@@ -435,8 +435,7 @@ namespace PelnoNix
 					}
 				}
 
-				string[] friendlyreadings = new string[9];
-				friendlyreadings = getPredicateReadings(predicate);
+				string[] friendlyreadings = getPredicateReadings(predicate);
 				XmlNode readingsElement = xmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "FactReadings", nmspace);
 				// getPredicateReadings always returns nine slots, so in the new schema
 				// FactReadings is attached even when every reading is blank.

@@ -80,13 +80,13 @@ namespace PelnoNix
 								// Create the supertypes element if it didn't exist
 								if(supertypesElement == null)
 								{
-									supertypesElement = (XmlElement)modelXmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "Supertypes", nmspace);
+									supertypesElement = modelXmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "Supertypes", nmspace);
 									subtypeElement.AppendChild(supertypesElement);
 								}
 								// Create the subtypes element if it didn't exist
 								if(subtypesElement == null)
 								{
-									subtypesElement = (XmlElement)modelXmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "Subtypes", nmspace);
+									subtypesElement = modelXmlDoc.CreateNode(XmlNodeType.Element, nmspaceabbv, "Subtypes", nmspace);
 									supertypeElement.AppendChild(subtypesElement);
 								}
 

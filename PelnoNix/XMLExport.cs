@@ -25,8 +25,7 @@ namespace PelnoNix
         public XMLExport(Visio.Application applicationObject)
         {
             visioApplicationObject = applicationObject;
-            VME myVme = new VME();
-            vme = myVme.vme;
+            vme = new VME().vme;
         }
 
         /// <summary>
